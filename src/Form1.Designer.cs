@@ -824,6 +824,7 @@ namespace CountDown
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.digitalClockCtrl1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.KeyPreview = true;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.Name = "Form1";

@@ -900,7 +900,7 @@ namespace CountDown
             {
                 return;
             }
-            if (!File.Exists(sMusic))
+            if (!sMusic.Contains("@@") && !File.Exists(sMusic))
             {
                 return;
             }
