@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -79,10 +80,10 @@ namespace CountDown.Tests
             AddTask("甲", 0, 1, 0);
             AddTask("乙", 0, 1, 0);
             AddTask("丙", 0, 1, 0);
-            System.Drawing.Rectangle from = Names.GetCellDisplayRectangle(1, 0, false);
-            System.Drawing.Rectangle to = Names.GetCellDisplayRectangle(1, 2, false);
+            Rectangle from = Names.GetCellDisplayRectangle(1, 0, false);
+            Rectangle to = Names.GetCellDisplayRectangle(1, 2, false);
             Raise(Names, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X + 5, from.Y + 5, 0));
-            System.Drawing.Point drop = Names.PointToScreen(new System.Drawing.Point(to.X + 5, to.Y + 5));
+            Point drop = Names.PointToScreen(new Point(to.X + 5, to.Y + 5));
             Raise(Names, "OnDragDrop", new DragEventArgs(null, 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.Move));
             Assert.AreEqual(new[] { "乙", "甲", "丙" }, Enumerable.Range(0, 3).Select(row => Cell(Names, row, "GuanZhu")).ToArray());
         }
