@@ -113,8 +113,11 @@ namespace CountDown.Tests
             return Field<T>(form, name);
         }
 
-        /// <summary>Raises an event the way Windows Forms does, through its protected On… method.</summary>
-        protected static void Raise(object target, string method, EventArgs args)
+        /// <summary>
+        /// Raises an event the way Windows Forms does, through its protected On… method, or hands a
+        /// window message to its protected handler.
+        /// </summary>
+        protected static void Raise(object target, string method, object args)
         {
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { args });
         }

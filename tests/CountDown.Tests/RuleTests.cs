@@ -97,8 +97,7 @@ namespace CountDown.Tests
             {
                 Click("btnPlayMusic");
                 Assert.AreEqual("a.wav", Player);
-                object[] message = { Message.Create(music.Handle, 0x100, (IntPtr)key, IntPtr.Zero) };
-                typeof(Control).GetMethod("ProcessKeyMessage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(music, message);
+                Raise(music, "ProcessKeyMessage", Message.Create(music.Handle, 0x100, (IntPtr)key, IntPtr.Zero));
                 Assert.AreEqual("", Player, key.ToString());
             }
         }
