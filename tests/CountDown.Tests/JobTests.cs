@@ -224,7 +224,8 @@ namespace CountDown.Tests
             Assert.AreEqual(2, Tasks.RowCount);
             Assert.AreEqual("乙", Cell(Tasks, 0, "MingCheng"));
             Assert.AreEqual("甲", Cell(Tasks, 1, "MingCheng"));
-            Assert.AreEqual("00:01:30", Clock);
+            // The saved target time keeps whole seconds only, so up to one second is lost.
+            Assert.That(Clock, Is.EqualTo("00:01:30").Or.EqualTo("00:01:29"));
             Assert.AreEqual(new object[] { "丙", "乙", "甲" }, Get<ComboBox>("comboBoxMingCheng").Items.Cast<object>().ToArray());
             Assert.AreEqual("甲", Cell(Names, 0, "GuanZhu"));
             Assert.AreEqual("上次任务", Cell(Names, 0, "ZhuangTai"));
