@@ -69,11 +69,12 @@ namespace CountDown
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // A second process with the same name exits at once, so only one copy runs the clocks
-            // and writes the config file.
+            // A second process with the same name exits at once, without the close prompt, so only
+            // one copy runs the clocks and writes the config file.
             if (Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName).Length > 1)
             {
                 MessageBox.Show("您已经打开本软件，请不要重复打开！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                FormClosing -= Form1_FormClosing;
                 Application.Exit();
                 return;
             }

@@ -35,10 +35,14 @@ namespace CountDown.Tests
                 try
                 {
                     SpinWait.SpinUntil(() => Process.GetProcessesByName(name).Length > 1, 5000);
+                    // The running copy is the other process; a No to a close prompt would keep this one.
+                    form.Dispose();
+                    answer = DialogResult.No;
                     Form1 second = Start();
                     // Takes the quit message that Application.Exit leaves for the next message loop.
                     Application.DoEvents();
                     Assert.That(shown, Has.Member("您已经打开本软件，请不要重复打开！"));
+                    Assert.That(shown, Has.No.Member("是否继续关闭？"));
                     Assert.IsTrue(second.IsDisposed);
                     Assert.AreEqual("1", RegistryValue("usetime"));
                 }
