@@ -682,6 +682,10 @@ namespace CountDown
                 }
                 cf["LiShiMingCheng"] = sLiShiMingCheng;
             }
+            else
+            {
+                cf["LiShiMingCheng"] = "";
+            }
 
             // Each pending task is saved as target##name##duration##play##file##loop followed by
             // "@@", the field order LoadConfig reads back by position.

@@ -70,7 +70,12 @@ namespace CountDown.Tests
             Assert.AreEqual(1, Names.RowCount);
             AddTask("甲", 0, 1, 0);
             Assert.AreEqual("甲", Cell(Names, 1, "GuanZhu"));
+            form.Close();
+            form = Start();
             Click("清空CToolStripMenuItem2");
+            Assert.AreEqual(0, Names.RowCount);
+            form.Close();
+            form = Start();
             Assert.AreEqual(0, Names.RowCount);
         }
 
