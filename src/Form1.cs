@@ -226,9 +226,12 @@ namespace CountDown
                     }
                 }
 
-                TimeSpan remaining = glistSTCountDown[0].datetime - DateTime.Now;
-                digitalClockCtrl1.CountDownTime = Convert.ToInt32(remaining.TotalMilliseconds);
-                digitalClockCtrl1.SetClockType = SriClocks.ClockType.CountDown;
+                if (glistSTCountDown.Count > 0)
+                {
+                    TimeSpan remaining = glistSTCountDown[0].datetime - DateTime.Now;
+                    digitalClockCtrl1.CountDownTime = Convert.ToInt32(remaining.TotalMilliseconds);
+                    digitalClockCtrl1.SetClockType = SriClocks.ClockType.CountDown;
+                }
             }
         }
 
@@ -894,6 +897,7 @@ namespace CountDown
                 checkBoxPlayMusic.Checked = true;
                 btnAdd.Focus();
             }
+            dialog.Dispose();
         }
 
         protected void PlayMusic(string sMusic, bool bLoop = false)
