@@ -16,8 +16,8 @@ namespace CountDown
         private bool gbRegistered;
         private CountTimeSorter gCountTimeSorter;
 
-        public const uint FLASHW_TRAY = 2u;
-        public const uint FLASHW_TIMERNOFG = 12u;
+        public const uint FLASHW_TRAY = 2;
+        public const uint FLASHW_TIMERNOFG = 12;
 
         private bool gbShiJianDao;
         private bool gbIsPlayMusicLoop;
@@ -55,15 +55,15 @@ namespace CountDown
         /// </summary>
         private void FlashWin()
         {
-            FLASHWINFO flashInfo = default(FLASHWINFO);
+            FLASHWINFO flashInfo = new FLASHWINFO();
             // cbSize must equal the structure size or Windows rejects the call.
             flashInfo.cbSize = Convert.ToUInt32(Marshal.SizeOf(flashInfo));
             flashInfo.hwnd = this.Handle;
             // FLASHW_TRAY flashes the taskbar button, and FLASHW_TIMERNOFG keeps it flashing until
             // the window comes to the foreground. Each flash lasts 500 ms.
             flashInfo.dwFlags = FLASHW_TRAY | FLASHW_TIMERNOFG;
-            flashInfo.uCount = 3u;
-            flashInfo.dwTimeout = 500u;
+            flashInfo.uCount = 3;
+            flashInfo.dwTimeout = 500;
             FlashWindowEx(ref flashInfo);
         }
 
@@ -135,7 +135,7 @@ namespace CountDown
             this.Width = 510;
             dtpAlarm.Format = DateTimePickerFormat.Custom;
             dtpAlarm.CustomFormat = "HH:mm:ss";
-            dtpAlarm.Value = DateTime.Now.AddMinutes(5d);
+            dtpAlarm.Value = DateTime.Now.AddMinutes(5);
             gCountTimeSorter = new CountTimeSorter();
             // config.ini sits beside the executable. A missing or malformed file leaves the lists
             // empty because load errors are caught.
@@ -197,7 +197,7 @@ namespace CountDown
                     DateTime target = Convert.ToDateTime(parts[0]);
                     // Tasks due within 60 seconds, or already past, are dropped on load instead of
                     // restored.
-                    if ((target - DateTime.Now).TotalSeconds > 60d)
+                    if ((target - DateTime.Now).TotalSeconds > 60)
                     {
                         STCountDown countDown;
                         countDown.sMingCheng = parts[1];
@@ -241,9 +241,9 @@ namespace CountDown
             // 86,399 seconds.
             if (Convert.ToInt32(numericUpDownHours.Value) >= 24)
             {
-                numericUpDownHours.Value = new decimal(23);
-                numericUpDownMins.Value = new decimal(59);
-                numericUpDownSecs.Value = new decimal(59);
+                numericUpDownHours.Value = 23;
+                numericUpDownMins.Value = 59;
+                numericUpDownSecs.Value = 59;
             }
         }
 
@@ -366,7 +366,7 @@ namespace CountDown
 
             dataGridViewCountDown.Rows.Clear();
             int count = glistSTCountDown.Count;
-            double lastSeconds = 0d;
+            double lastSeconds = 0;
             for (int i = 0; i < count; i++)
             {
                 int rowIndex = dataGridViewCountDown.Rows.Add();
@@ -449,7 +449,7 @@ namespace CountDown
                 digitalClockCtrl1.SetClockType = SriClocks.ClockType.CountDown;
 
                 dataGridViewCountDown.Rows.Clear();
-                double lastSeconds = 0d;
+                double lastSeconds = 0;
                 for (int i = 0; i < count; i++)
                 {
                     int rowIndex = dataGridViewCountDown.Rows.Add();
@@ -501,7 +501,7 @@ namespace CountDown
                     DataGridViewRow row = dataGridViewCountDown.Rows[i];
                     gsBianHao = row.Cells["BianHao"].Value.ToString();
                     TimeSpan remaining = gDictRenWu[Convert.ToInt32(gsBianHao)] - DateTime.Now;
-                    if (remaining.TotalSeconds <= 0d)
+                    if (remaining.TotalSeconds <= 0)
                     {
                         gbShiJianDao = true;
                         // Expired rows are only recorded here and removed after the loop, so row
