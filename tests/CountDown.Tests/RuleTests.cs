@@ -7,7 +7,7 @@ using NUnit.Framework;
 
 namespace CountDown.Tests
 {
-    /// <summary>The rules and error paths that the jobs rest on.</summary>
+    /// <summary>The rules and error paths that the features rest on.</summary>
     public class RuleTests : FormTest
     {
         [Test]

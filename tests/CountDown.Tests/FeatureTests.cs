@@ -9,8 +9,8 @@ using NUnit.Framework;
 
 namespace CountDown.Tests
 {
-    /// <summary>One test for each job of the program, in the order of the jobs list.</summary>
-    public class JobTests : FormTest
+    /// <summary>One test for each thing the program does, from its start to its close.</summary>
+    public class FeatureTests : FormTest
     {
         [Test]
         public void Start_OpensTheClockAndGridAndCountsTheStarts()
